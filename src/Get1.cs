@@ -1,0 +1,38 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Get1 : MonoBehaviour {
+	private GameObject soundObject;
+
+	private GameObject canvasLogInObject;
+
+	// Use this for initialization
+	public void Start () {
+		// Both lookups are by name and must resolve before the animation events below are fired.
+		canvasLogInObject = GameObject.Find("Canvas LogIn");
+		soundObject = GameObject.Find("Sound");
+	}
+	
+	// Update is called once per frame
+	public void Update () {
+	}
+
+	public void PlaySoundStart(){
+		((Sound)soundObject.GetComponent(typeof(Sound))).PlaySE(14);
+	}
+	
+	public void PlaySoundEnd(){
+		((Sound)soundObject.GetComponent(typeof(Sound))).PlaySE(2);
+	}
+
+	/// <summary>
+	/// The login canvas is hidden before this object removes itself.
+	/// </summary>
+	public void DestroyObject(){
+		// canvasをディアクティブにする
+		((CanvasLogIn)canvasLogInObject.GetComponent(typeof(CanvasLogIn))).HideMenu();
+
+		// 自分を消す
+		Destroy(this.gameObject);
+	}
+}
