@@ -9,6 +9,15 @@ public partial class CanvasCharacter : MonoBehaviour {
 	private GameObject canvasCharacterObject;
 	private int selectNo;
 	
+	// Use this for initialization
+	void Start ()
+	{
+		gameMasterObject = GameObject.Find ("GameMaster");
+		soundObject = GameObject.Find ("Sound");
+		canvasGalleryObject = GameObject.Find ("Canvas Gallery");
+		canvasCharacterObject = GameObject.Find ("Canvas Character");
+	}
+
 	// Update is called once per frame
 	void Update ()
 	{
@@ -75,5 +84,23 @@ public partial class CanvasCharacter : MonoBehaviour {
 	/// </summary>
 	public int GetSelectNo() {
 		return selectNo;
+	}
+
+	// メニューを表示する
+	public void DrawMenu ()
+	{
+		((Sound)soundObject.GetComponent (typeof(Sound))).PlaySE ((int)SOUND.SE_DECIDE);
+		((Canvas)canvasGalleryObject.GetComponent (typeof(Canvas))).enabled = false;
+		((Canvas)canvasCharacterObject.GetComponent (typeof(Canvas))).enabled = true;
+		((GameMaster)gameMasterObject.GetComponent (typeof(GameMaster))).SetCanvasMode ((int)CANVASMODE.CHARACTER);
+	}
+
+	// メニューを閉じる
+	public void HideMenu ()
+	{
+		((Sound)soundObject.GetComponent (typeof(Sound))).PlaySE ((int)SOUND.SE_CANCEL);
+		((Canvas)canvasCharacterObject.GetComponent (typeof(Canvas))).enabled = false;
+		((Canvas)canvasGalleryObject.GetComponent (typeof(Canvas))).enabled = true;
+		((GameMaster)gameMasterObject.GetComponent (typeof(GameMaster))).SetCanvasMode ((int)CANVASMODE.GALLERY);
 	}
 }

@@ -9,6 +9,17 @@ public partial class CanvasExplain : MonoBehaviour {
 	private GameObject canvasExplainObject;
 	private object isFirstTime;
 
+	// Use this for initialization
+	void Start ()
+	{
+		gameMasterObject = GameObject.Find ("GameMaster");
+		soundObject = GameObject.Find ("Sound");
+		canvasTitleObject = GameObject.Find ("Canvas Title");
+		canvasExplainObject = GameObject.Find ("Canvas Explain");
+		// 初回かどうか（保存が無ければ0）
+		isFirstTime = PlayerPrefs.GetInt ("FirstTime");
+	}
+
 	// Update is called once per frame
 	void Update ()
 	{
@@ -20,5 +31,23 @@ public partial class CanvasExplain : MonoBehaviour {
 			PlayerPrefs.Save ();
 			DrawMenu ();
 		}
+	}
+
+	// メニューを表示する
+	public void DrawMenu ()
+	{
+		((Sound)soundObject.GetComponent (typeof(Sound))).PlaySE ((int)SOUND.SE_DECIDE);
+		((Canvas)canvasTitleObject.GetComponent (typeof(Canvas))).enabled = false;
+		((Canvas)canvasExplainObject.GetComponent (typeof(Canvas))).enabled = true;
+		((GameMaster)gameMasterObject.GetComponent (typeof(GameMaster))).SetCanvasMode ((int)CANVASMODE.EXPLAIN);
+	}
+
+	// メニューを閉じる
+	public void HideMenu ()
+	{
+		((Sound)soundObject.GetComponent (typeof(Sound))).PlaySE ((int)SOUND.SE_CANCEL);
+		((Canvas)canvasExplainObject.GetComponent (typeof(Canvas))).enabled = false;
+		((Canvas)canvasTitleObject.GetComponent (typeof(Canvas))).enabled = true;
+		((GameMaster)gameMasterObject.GetComponent (typeof(GameMaster))).SetCanvasMode ((int)CANVASMODE.TITLE);
 	}
 }

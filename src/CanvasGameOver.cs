@@ -17,6 +17,16 @@ public class CanvasGameOver : MonoBehaviour
         isDraw = false;
     }
 
+    public virtual void Update()
+    {
+        // ゲームオーバーになったら一度だけ表示する
+        if (!isDraw && gameMasterObject.GetComponent<GameMaster>().GetGameMode() == (int)GAMEMODE.GAMEOVER)
+        {
+            isDraw = true;
+            canvasObject.GetComponent<Canvas>().enabled = true;
+        }
+    }
+
     public virtual void Main()
     {
     }

@@ -95,6 +95,7 @@ public class Player : MonoBehaviour
     public void Start()
     {
         hitPoint = 50;
+        InstantiatePlayer();
     }
 
     public void Update()

@@ -38,7 +38,7 @@ public class TextScore : MonoBehaviour {
 	public virtual void  PlaySound (){
 		var gHiScore = true;
 		// Random.Range with int arguments excludes the maximum, so this picks sound effect 3 or 4.
-		if(((GameMaster)gameMasterObject.GetComponent(typeof(GameMaster))).GetGameMode() == GameMaster.GameMode.Endless && ((Score)scoreObject.GetComponent(typeof(Score))).GetIsHiScore() == gHiScore){
+		if(((GameMaster)gameMasterObject.GetComponent(typeof(GameMaster))).GetGameMode() == (int)GAMEMODE.GAMEOVER && ((Score)scoreObject.GetComponent(typeof(Score))).GetIsHiScore() == gHiScore){
 		((Sound)soundObject.GetComponent(typeof(Sound))).PlaySE(3+Random.Range(0,2));
 		}
 	}
