@@ -15,6 +15,7 @@ public static class Commands {
 		if (words.Length == 0)
 			return;
 		int frames = 1;
+		Action input = null;
 		switch (words [0]) {
 		case "frames":
 			frames = int.Parse (words [1]);
@@ -27,14 +28,7 @@ public static class Commands {
 			Input.touches.Add (new Touch { phase = TouchPhase.Ended, position = new Vector2 (int.Parse (words [words.Length - 2]), int.Parse (words [words.Length - 1])) });
 			break;
 		case "click":
-			int arg;
-			bool hasArg = int.TryParse (words [words.Length - 1], out arg);
-			int method = words.Length - (hasArg ? 2 : 1);
-			GameObject target = GameObject.Find (string.Join (" ", words, 1, method - 1));
-			if (target == null)
-				PlayerLoop.log.WriteLine ("no object " + string.Join (" ", words, 1, method - 1));
-			else
-				target.SendMessage (words [method], hasArg ? (object)arg : null);
+			input = () => Click (words);
 			break;
 		case "key":
 			Input.keys.Add ((KeyCode)Enum.Parse (typeof(KeyCode), words [1]));
@@ -49,9 +43,23 @@ public static class Commands {
 			return;
 		}
 		for (int i = 0; i < frames && !PlayerLoop.quit; i++)
-			PlayerLoop.Frame ();
+			PlayerLoop.Frame (i == 0 ? input : null);
 		if (words [0] == "show")
 			Show ();
+	}
+
+	// ボタンやアニメーションイベント：名前か経路で探したオブジェクトへ送る
+	static void Click (string[] words)
+	{
+		int arg;
+		bool hasArg = int.TryParse (words [words.Length - 1], out arg);
+		int method = words.Length - (hasArg ? 2 : 1);
+		string name = string.Join (" ", words, 1, method - 1);
+		GameObject target = GameObject.Find (name);
+		if (target == null)
+			PlayerLoop.log.WriteLine ("no object " + name);
+		else
+			target.SendMessage (words [method], hasArg ? (object)arg : null);
 	}
 
 	// 表示中のオブジェクトごとに、見えているものを出す

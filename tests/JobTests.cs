@@ -113,6 +113,7 @@ public class JobTests {
 		Play.Run ("click GameMaster ReStartGame", "click GameMaster SetGameMode 2");
 		Play.Said ();
 		Play.Run ("click Canvas GameOver/TextScore PlaySound", "click Player SetHitPoint 0", "click Canvas GameOver/TextScore PlaySound");
+		Assert.True (Play.Shown ("Canvas GameOver"));
 		Assert.Equal ("0", Play.Text ("Canvas GameOver/TextScore"));
 		Assert.Equal ("", Play.Said ());
 	}
@@ -219,12 +220,16 @@ public class JobTests {
 		Assert.True (Play.Shown ("Canvas Staff"));
 		Assert.False (Play.Shown ("Canvas Option"));
 		Assert.Equal ((int)CANVASMODE.STAFF, Play.Master.GetCanvasMode ());
-		Play.Run ("click Canvas Staff HideMenu", "click Canvas Gallery DrawMenu");
+		Play.Run ("click Canvas Staff HideMenu");
 		Assert.False (Play.Shown ("Canvas Staff"));
+		Assert.True (Play.Shown ("Canvas Option"));
+		Assert.Equal ((int)CANVASMODE.OPTION, Play.Master.GetCanvasMode ());
+		Play.Run ("click Canvas Gallery DrawMenu");
 		Assert.True (Play.Shown ("Canvas Gallery"));
 		Assert.False (Play.Shown ("Canvas Option"));
 		Assert.Equal ((int)CANVASMODE.GALLERY, Play.Master.GetCanvasMode ());
 		Play.Run ("click Canvas Gallery HideMenu");
+		Assert.False (Play.Shown ("Canvas Gallery"));
 		Assert.True (Play.Shown ("Canvas Option"));
 		Assert.Equal ((int)CANVASMODE.OPTION, Play.Master.GetCanvasMode ());
 		Play.Run ("click Canvas Option HideMenu");

@@ -41,6 +41,8 @@ public class RuleTests {
 		Assert.Equal (50, PlayerPrefs.GetInt ("PowerPoint"));
 		Assert.Matches ("play SE_SPBITE[12]\n", Play.Said ());
 		Assert.Contains (PlayerLoop.scene, go => go.name.StartsWith ("effect_big_"));
+		Play.Run ("frames 1");
+		Assert.NotEqual (540, GameObject.Find ("Main Camera").transform.position.x);
 	}
 
 	[Fact]

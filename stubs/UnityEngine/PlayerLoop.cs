@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine's player loop: loads a scene from a builder, runs it frame by frame
-// (Awake and Start of new scripts, Update, destroys, a pending LoadLevel, time), and writes what the
-// device shows or plays to a log.
+// (Awake and Start of new scripts, a button's input, Update, destroys, a pending LoadLevel, time),
+// and writes what the device shows or plays to a log.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -25,8 +25,8 @@ namespace UnityEngine {
 			build (name);
 		}
 
-		// 1 フレーム進める
-		public static void Frame ()
+		// 1 フレーム進める。input はボタンなどの入力で、Start の後、Update の前に届く
+		public static void Frame (Action input = null)
 		{
 			Wake ();
 			List<MonoBehaviour> starting;
@@ -36,6 +36,8 @@ namespace UnityEngine {
 					Call (mb, "Start");
 				}
 			}
+			if (input != null)
+				input ();
 			foreach (MonoBehaviour mb in Scripts ())
 				if (mb.enabled && mb.started)
 					Call (mb, "Update");
