@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine's Object and GameObject: the objects of the scene that PlayerLoop runs.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 
 namespace UnityEngine {
@@ -66,12 +67,12 @@ namespace UnityEngine {
 		public void SendMessage (string methodName, object value = null)
 		{
 			bool received = false;
-			foreach (Component c in components.ToArray ()) {
-				foreach (MethodInfo method in c.GetType ().GetMethods (PlayerLoop.all)) {
+			foreach (MonoBehaviour mb in components.OfType<MonoBehaviour> ().ToArray ()) {
+				foreach (MethodInfo method in mb.GetType ().GetMethods (PlayerLoop.all)) {
 					ParameterInfo[] parameters = method.GetParameters ();
-					if (!(c is MonoBehaviour) || method.Name != methodName || parameters.Length != (value == null ? 0 : 1))
+					if (method.Name != methodName || parameters.Length != (value == null ? 0 : 1))
 						continue;
-					PlayerLoop.Call ((MonoBehaviour)c, method, value == null ? null : new object[] { Convert.ChangeType (value, parameters [0].ParameterType) });
+					PlayerLoop.Call (mb, method, value == null ? null : new object[] { Convert.ChangeType (value, parameters [0].ParameterType) });
 					received = true;
 				}
 			}
