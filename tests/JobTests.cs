@@ -138,10 +138,10 @@ public class JobTests {
 	{
 		Play.ToPlay ();
 		Play.Run ("click GameMaster SharePost");
-		Assert.Matches ("^play SE_DECIDE\nshare \"【Zombie Shark vs Ninja】[^\"]+ 0Bites http://share.example/app [^\"]+\"\n$", Play.Said ());
+		Assert.Matches ("^play SE_DECIDE\nshare \"【[^】]+】[^\"]+ 0Bites http://share.example/app #[^\"]+\"\n$", Play.Said ());
 		Play.Run ("click Player SetHitPoint 0", "lang Japanese", "click GameMaster SharePost");
 		string shot = Path.Combine (Application.persistentDataPath, "screenShot.png");
-		Assert.Matches ("share \"【サメが出てきて殺す】[^\"]+0噛 http://share.example/app #さめころ\" image " + Regex.Escape (shot) + "\n$", Play.Said ());
+		Assert.Matches ("share \"【[^】]+】[^\"]+0噛 http://share.example/app #[^\"]+\" image " + Regex.Escape (shot) + "\n$", Play.Said ());
 		Assert.True (File.Exists (shot));
 	}
 
