@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Collections;
 
 [System.Serializable]
 public class GameMaster : MonoBehaviour {
@@ -153,15 +154,21 @@ public class GameMaster : MonoBehaviour {
 
 		// ゲームモードによってSNSシェア方式を変える
 		if( gameMode == 3 ){
-			// SNSに画像付きで投稿する
+			// SNSに画像付きで投稿する（画像はフレームの終わりに書かれるので、投稿は次のフレームで）
 			Application.CaptureScreenshot("screenShot.png");
 			string screenShotPath = Application.persistentDataPath + "/screenShot.png";
-			SocialConnector.Share(message, null, screenShotPath);
+			StartCoroutine(ShareNextFrame(message, screenShotPath));
 		}else{
 			// SNSにテキストのみ投稿する
 			SocialConnector.Share(message, null, null);
         }
     }
+
+	// 書き終えたスクリーンショットを付けて、次のフレームでSNSに投稿する
+	private IEnumerator ShareNextFrame( string message, string screenShotPath ){
+		yield return null;
+		SocialConnector.Share(message, null, screenShotPath);
+	}
 
 	// ゲームレベルを取得
 	public int GetGameLevel(){

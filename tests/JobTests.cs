@@ -139,9 +139,10 @@ public class JobTests {
 		Play.ToPlay ();
 		Play.Run ("click GameMaster SharePost");
 		Assert.Matches ("^play SE_DECIDE\nshare \"【[^】]+】[^\"]+ 0Bites http://share.example/app #[^\"]+\"\n$", Play.Said ());
-		Play.Run ("click Player SetHitPoint 0", "lang Japanese", "click GameMaster SharePost");
+		// The screenshot is written at the end of the frame; the share attaches it on the next one.
+		Play.Run ("click Player SetHitPoint 0", "lang Japanese", "click GameMaster SharePost", "frames 1");
 		string shot = Path.Combine (Application.persistentDataPath, "screenShot.png");
-		Assert.Matches ("share \"【[^】]+】[^\"]+0噛 http://share.example/app #[^\"]+\" image " + Regex.Escape (shot) + "\n$", Play.Said ());
+		Assert.Matches ("share \"【[^】]+】[^\"]+0噛 http://share.example/app #[^\"]+\" image " + Regex.Escape (shot) + " \\(0 bytes\\)\n$", Play.Said ());
 		Assert.True (File.Exists (shot));
 	}
 

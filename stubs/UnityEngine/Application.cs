@@ -35,11 +35,10 @@ namespace UnityEngine {
 			PlayerLoop.level = name;
 		}
 
-		// 絵は無いので空のファイルを置く
+		// エンジンと同じくフレームの終わりに書く（PlayerLoop.Frame）
 		public static void CaptureScreenshot (string filename)
 		{
-			Directory.CreateDirectory (persistentDataPath);
-			File.WriteAllBytes (Path.Combine (persistentDataPath, filename), new byte[0]);
+			PlayerLoop.screenshot = filename;
 		}
 	}
 

@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine's components: transform, renderer, animator, audio, canvas and camera.
 // Nothing is drawn: what they would show or play is kept, and PlayerLoop.log prints the sounds.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 
 namespace UnityEngine {
@@ -50,6 +51,13 @@ namespace UnityEngine {
 	public class MonoBehaviour : Behaviour {
 		internal bool awoken;
 		internal bool started;
+
+		// 最初の yield まで進め、残りは次のフレームから PlayerLoop が進める
+		public void StartCoroutine (IEnumerator routine)
+		{
+			if (routine.MoveNext ())
+				PlayerLoop.routines.Add (routine);
+		}
 
 		internal override Component Copy (GameObject owner)
 		{

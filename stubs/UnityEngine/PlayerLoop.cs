@@ -1,7 +1,8 @@
 // Stand-in for the Unity engine's player loop: loads a scene from a builder, runs it frame by frame
-// (Awake and Start of new scripts, a button's input, Update, destroys, a pending LoadLevel, time),
-// and writes what the device shows or plays to a log.
+// (Awake and Start of new scripts, a button's input, Update, coroutines, destroys, a screenshot,
+// a pending LoadLevel, time), and writes what the device shows or plays to a log.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
@@ -13,6 +14,8 @@ namespace UnityEngine {
 		public static bool quit;
 		internal static List<GameObject> destroyed = new List<GameObject> ();
 		internal static string level;
+		internal static string screenshot;
+		internal static List<IEnumerator> routines = new List<IEnumerator> ();
 		internal const BindingFlags all = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 		static Action<string> builder;
 
@@ -22,12 +25,14 @@ namespace UnityEngine {
 			builder = build;
 			scene.Clear ();
 			destroyed.Clear ();
+			routines.Clear ();
 			build (name);
 		}
 
 		// 1 フレーム進める。input はボタンなどの入力で、Start の後、Update の前に届く
 		public static void Frame (Action input = null)
 		{
+			IEnumerator[] resuming = routines.ToArray ();
 			Wake ();
 			List<MonoBehaviour> starting;
 			while ((starting = Scripts ().FindAll (mb => mb.enabled && !mb.started)).Count > 0) {
@@ -41,11 +46,21 @@ namespace UnityEngine {
 			foreach (MonoBehaviour mb in Scripts ())
 				if (mb.enabled && mb.started)
 					Call (mb, "Update");
+			// 前のフレームまでに始まったコルーチンを Update の後で進める
+			foreach (IEnumerator routine in resuming)
+				if (!routine.MoveNext ())
+					routines.Remove (routine);
 			foreach (GameObject go in destroyed) {
 				go.transform.parent = null;
 				Remove (go);
 			}
 			destroyed.Clear ();
+			// スクリーンショットはフレームの終わりに書く（絵は無いので空のファイル）
+			if (screenshot != null) {
+				Directory.CreateDirectory (Application.persistentDataPath);
+				File.WriteAllBytes (Path.Combine (Application.persistentDataPath, screenshot), new byte[0]);
+				screenshot = null;
+			}
 			if (level != null) {
 				string name = level;
 				level = null;
