@@ -20,7 +20,7 @@ public class ButtonBGM : MonoBehaviour {
 	}
 
 	public void ChangeSoundFlag() {
-		((Sound)soundObject.GetComponent (typeof(Sound))).PlaySE (0);
+		((Sound)soundObject.GetComponent (typeof(Sound))).PlaySE ((int)SOUND.SE_DECIDE);
 		if (((Sound)soundObject.GetComponent (typeof(Sound))).GetSoundFlag () == true) {
 			((Sound)soundObject.GetComponent (typeof(Sound))).SetSoundFlag (false);
 		}

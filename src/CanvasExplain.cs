@@ -25,7 +25,7 @@ public partial class CanvasExplain : MonoBehaviour {
 	{
 		// object.Equals needs a boxed int 0; once isFirstTime is set to 1, this block never runs
 		// again.
-		if (object.Equals (isFirstTime, 0) && ((GameMaster)gameMasterObject.GetComponent (typeof(GameMaster))).GetGameMode () == 1) {
+		if (object.Equals (isFirstTime, 0) && ((GameMaster)gameMasterObject.GetComponent (typeof(GameMaster))).GetGameMode () == (int)GAMEMODE.TITLE) {
 			isFirstTime = 1;
 			PlayerPrefs.SetInt ("FirstTime", System.Convert.ToInt32 (isFirstTime));
 			PlayerPrefs.Save ();

@@ -37,13 +37,13 @@ public class Enemy : MonoBehaviour {
 		int randNum;
 		
 		int number = ((GameMaster)gameMasterObject.GetComponent(typeof(GameMaster))).GetGameMode();
-		// Children are only spawned in mode 2; the other modes leave the queue as it is.
+		// Children are only spawned in PLAY; the other modes leave the queue as it is.
 		switch( number ){
-		case 0:
+		case (int)GAMEMODE.INIT:
 				break;
-		case 1:
+		case (int)GAMEMODE.TITLE:
 				break;
-		case 2:
+		case (int)GAMEMODE.PLAY:
 				// 子オブジェクトの生成
 				int cnt = this.transform.childCount;
 				// An empty queue means a fresh start, so all three slots are filled with non-ninja
@@ -104,7 +104,7 @@ public class Enemy : MonoBehaviour {
 				}
 
 				break;
-		case 3:
+		case (int)GAMEMODE.GAMEOVER:
 				break;
 		}
 	}

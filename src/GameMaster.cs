@@ -44,25 +44,25 @@ public class GameMaster : MonoBehaviour {
 			if( Input.GetKeyDown( KeyCode.Home ) || Input.GetKeyDown( KeyCode.Escape ) || Input.GetKeyDown( KeyCode.Menu ) ){
 				// キャンバスフラグの値に応じて、動作を変える
 				int number2 = canvasMode;
-				// Canvas modes 2 to 7 close their own menu; any other mode quits the app on back,
-				// home or menu.
+				// Canvas modes EXPLAIN to CHARACTER close their own menu; any other mode quits the app
+				// on back, home or menu.
 				switch(number2){
-				case 2:
+				case (int)CANVASMODE.EXPLAIN:
 					((CanvasExplain)canvasExplainObject.GetComponent(typeof(CanvasExplain))).HideMenu();
 					break;
-				case 3:
+				case (int)CANVASMODE.NINJALE:
 					((CanvasNinjale)canvasNinjaleObject.GetComponent(typeof(CanvasNinjale))).HideMenu();
 					break;
-				case 4:
+				case (int)CANVASMODE.OPTION:
 					((CanvasOption)canvasOptionObject.GetComponent(typeof(CanvasOption))).HideMenu();
 					break;
-				case 5:
+				case (int)CANVASMODE.STAFF:
 					((CanvasStaff)canvasStaffObject.GetComponent(typeof(CanvasStaff))).HideMenu();
 					break;
-				case 6:
+				case (int)CANVASMODE.GALLERY:
 					((CanvasGallery)canvasGalleryObject.GetComponent(typeof(CanvasGallery))).HideMenu();
 					break;
-				case 7:
+				case (int)CANVASMODE.CHARACTER:
 					((CanvasCharacter)canvasCharacterObject.GetComponent(typeof(CanvasCharacter))).HideMenu();
 					break;
 				default:
@@ -104,7 +104,7 @@ public class GameMaster : MonoBehaviour {
 
 	// SNSへ投稿する
 	public void SharePost() {
-		((Sound)soundObject.GetComponent(typeof(Sound))).PlaySE(0);
+		((Sound)soundObject.GetComponent(typeof(Sound))).PlaySE((int)SOUND.SE_DECIDE);
 
 		string message = string.Empty;
 
@@ -153,7 +153,7 @@ public class GameMaster : MonoBehaviour {
 		}
 
 		// ゲームモードによってSNSシェア方式を変える
-		if( gameMode == 3 ){
+		if( gameMode == (int)GAMEMODE.GAMEOVER ){
 			// SNSに画像付きで投稿する（画像はフレームの終わりに書かれるので、投稿は次のフレームで）
 			Application.CaptureScreenshot("screenShot.png");
 			string screenShotPath = Application.persistentDataPath + "/screenShot.png";

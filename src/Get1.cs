@@ -18,11 +18,11 @@ public class Get1 : MonoBehaviour {
 	}
 
 	public void PlaySoundStart(){
-		((Sound)soundObject.GetComponent(typeof(Sound))).PlaySE(14);
+		((Sound)soundObject.GetComponent(typeof(Sound))).PlaySE((int)SOUND.SE_LOGIN);
 	}
 	
 	public void PlaySoundEnd(){
-		((Sound)soundObject.GetComponent(typeof(Sound))).PlaySE(2);
+		((Sound)soundObject.GetComponent(typeof(Sound))).PlaySE((int)SOUND.SE_GET);
 	}
 
 	/// <summary>

@@ -15,7 +15,7 @@ public class GetHalf1 : MonoBehaviour {
 	}
 
 	public void PlaySound(){
-		((Sound)soundObject.GetComponent(typeof(Sound))).PlaySE(2);
+		((Sound)soundObject.GetComponent(typeof(Sound))).PlaySE((int)SOUND.SE_GET);
 	}
 
 	/// <summary>

@@ -15,7 +15,7 @@ public class HitPoint : MonoBehaviour {
 		gameMasterObject = GameObject.Find("GameMaster");
 		playerObject = GameObject.Find("Player");
 		
-		// The gauge is offset by (4, -4) from the frame, and both stay hidden until mode 2.
+		// The gauge is offset by (4, -4) from the frame, and both stay hidden until PLAY.
 		frameObject = (GameObject)Instantiate( hpFrameObject, new Vector2(transform.position.x, transform.position.y), transform.rotation );
 		guageObject = (GameObject)Instantiate( hpGuageObject, new Vector2(transform.position.x + 4, transform.position.y - 4), transform.rotation );
 		
@@ -27,13 +27,13 @@ public class HitPoint : MonoBehaviour {
 	public void Update () {
 		int number = ((GameMaster)gameMasterObject.GetComponent(typeof(GameMaster))).GetGameMode();
 		switch( number ){
-		case 0:
+		case (int)GAMEMODE.INIT:
 			renderer.enabled = false;
 			break;
-		case 1:
+		case (int)GAMEMODE.TITLE:
 			renderer.enabled = false;
 			break;
-		case 2:
+		case (int)GAMEMODE.PLAY:
 			renderer.enabled = true;
 			
 			frameObject.renderer.enabled = true;
@@ -60,7 +60,7 @@ public class HitPoint : MonoBehaviour {
 			}
 			
 			break;
-		case 3:
+		case (int)GAMEMODE.GAMEOVER:
 			break;
 		}
 	}

@@ -87,7 +87,7 @@ public class Ninjale : MonoBehaviour {
 			PlayerPrefs.SetInt("ninjale", ninjale);
 			PlayerPrefs.Save();
 
-			((Sound)soundObject.GetComponent(typeof(Sound))).PlaySE(0);
+			((Sound)soundObject.GetComponent(typeof(Sound))).PlaySE((int)SOUND.SE_DECIDE);
 
 			// パワーをMAXにする
 			((PowerPoint)powerObject.GetComponent(typeof(PowerPoint))).SetPowerPoint(100);
@@ -131,7 +131,7 @@ public class Ninjale : MonoBehaviour {
 			PlayerPrefs.SetInt("ninjaleHalf", ninjaleHalf);
 			PlayerPrefs.Save();
 			
-			((Sound)soundObject.GetComponent(typeof(Sound))).PlaySE(0);
+			((Sound)soundObject.GetComponent(typeof(Sound))).PlaySE((int)SOUND.SE_DECIDE);
 			
 			// パワーを少し増やす
 			float value = ((PowerPoint)powerObject.GetComponent(typeof(PowerPoint))).GetPowerPoint();

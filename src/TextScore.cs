@@ -37,9 +37,9 @@ public class TextScore : MonoBehaviour {
 	
 	public virtual void  PlaySound (){
 		var gHiScore = true;
-		// Random.Range with int arguments excludes the maximum, so this picks sound effect 3 or 4.
+		// Random.Range with int arguments excludes the maximum, so this picks SE_SCORE or SE_HISCORE.
 		if(((GameMaster)gameMasterObject.GetComponent(typeof(GameMaster))).GetGameMode() == (int)GAMEMODE.GAMEOVER && ((Score)scoreObject.GetComponent(typeof(Score))).GetIsHiScore() == gHiScore){
-		((Sound)soundObject.GetComponent(typeof(Sound))).PlaySE(3+Random.Range(0,2));
+		((Sound)soundObject.GetComponent(typeof(Sound))).PlaySE((int)SOUND.SE_SCORE+Random.Range(0,2));
 		}
 	}
 }
