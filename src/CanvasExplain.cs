@@ -7,7 +7,7 @@ public partial class CanvasExplain : MonoBehaviour {
 	private GameObject soundObject;
 	private GameObject canvasTitleObject;
 	private GameObject canvasExplainObject;
-	private object isFirstTime;
+	private int isFirstTime;
 
 	// Use this for initialization
 	void Start ()
@@ -23,11 +23,10 @@ public partial class CanvasExplain : MonoBehaviour {
 	// Update is called once per frame
 	void Update ()
 	{
-		// object.Equals needs a boxed int 0; once isFirstTime is set to 1, this block never runs
-		// again.
-		if (object.Equals (isFirstTime, 0) && ((GameMaster)gameMasterObject.GetComponent (typeof(GameMaster))).GetGameMode () == (int)GAMEMODE.TITLE) {
+		// Once isFirstTime is set to 1, this block never runs again.
+		if (isFirstTime == 0 && ((GameMaster)gameMasterObject.GetComponent (typeof(GameMaster))).GetGameMode () == (int)GAMEMODE.TITLE) {
 			isFirstTime = 1;
-			PlayerPrefs.SetInt ("FirstTime", System.Convert.ToInt32 (isFirstTime));
+			PlayerPrefs.SetInt ("FirstTime", isFirstTime);
 			PlayerPrefs.Save ();
 			DrawMenu ();
 		}

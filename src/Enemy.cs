@@ -36,9 +36,9 @@ public class Enemy : MonoBehaviour {
 	public void Update(){
 		int randNum;
 		
-		int number = ((GameMaster)gameMasterObject.GetComponent(typeof(GameMaster))).GetGameMode();
+		int gameMode = ((GameMaster)gameMasterObject.GetComponent(typeof(GameMaster))).GetGameMode();
 		// Children are only spawned in PLAY; the other modes leave the queue as it is.
-		switch( number ){
+		switch( gameMode ){
 		case (int)GAMEMODE.INIT:
 				break;
 		case (int)GAMEMODE.TITLE:

@@ -16,10 +16,9 @@ public class EnemyParam : MonoBehaviour {
 	// Update is called once per frame
 	public void Update(){
 		// indexに従って動き方を変える
-		int number = index;
 		// The slot index chooses the x target, so changing SetIndex immediately slides the enemy
 		// to its new place.
-		switch( number ){
+		switch( index ){
 		case ( 0 ):
 			// 前に現るキャラ
 			iTween.MoveTo( this.gameObject, iTween.Hash("x", 140f, "time", 0.1f, "oncomplete", "iTweenComplete") );

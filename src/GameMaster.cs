@@ -43,10 +43,9 @@ public class GameMaster : MonoBehaviour {
 		if( Application.platform == RuntimePlatform.Android ){
 			if( Input.GetKeyDown( KeyCode.Home ) || Input.GetKeyDown( KeyCode.Escape ) || Input.GetKeyDown( KeyCode.Menu ) ){
 				// キャンバスフラグの値に応じて、動作を変える
-				int number2 = canvasMode;
 				// Canvas modes EXPLAIN to CHARACTER close their own menu; any other mode quits the app
 				// on back, home or menu.
-				switch(number2){
+				switch(canvasMode){
 				case (int)CANVASMODE.EXPLAIN:
 					((CanvasExplain)canvasExplainObject.GetComponent(typeof(CanvasExplain))).HideMenu();
 					break;

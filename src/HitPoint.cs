@@ -25,8 +25,8 @@ public class HitPoint : MonoBehaviour {
 	
 	// Update is called once per frame
 	public void Update () {
-		int number = ((GameMaster)gameMasterObject.GetComponent(typeof(GameMaster))).GetGameMode();
-		switch( number ){
+		int gameMode = ((GameMaster)gameMasterObject.GetComponent(typeof(GameMaster))).GetGameMode();
+		switch( gameMode ){
 		case (int)GAMEMODE.INIT:
 			renderer.enabled = false;
 			break;
@@ -44,16 +44,15 @@ public class HitPoint : MonoBehaviour {
 			// The ratio becomes the gauge's x scale, e.g. 30 of 100 gives a scale of 0.3.
 			float percent = hitPoint / hitPointMax;
 			
-			float xValue = percent;
 			Vector3 scale = guageObject.transform.localScale;
-			scale.x = xValue;
+			scale.x = percent;
 			guageObject.transform.localScale = scale;
 
 			// Animator states: 2 when the floored hit points are zero or less, 1 below 15 percent,
 			// otherwise 0.
 			if( Mathf.FloorToInt( hitPoint ) <= 0 ){
 				((Animator)GetComponent(typeof(Animator))).SetInteger("hpInfo", 2);
-			}else if( !( percent >= 0.15f ) ){
+			}else if( percent < 0.15f ){
 				((Animator)GetComponent(typeof(Animator))).SetInteger("hpInfo", 1);
 			}else{
 				((Animator)GetComponent(typeof(Animator))).SetInteger("hpInfo", 0);

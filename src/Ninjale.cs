@@ -79,7 +79,7 @@ public class Ninjale : MonoBehaviour {
 	// にんじゅーるの使用
 	public void UseNinjale(){
 		// パワーゲージがMAXで無いことが条件
-		int pp = (int)((PowerPoint)powerObject.GetComponent(typeof(PowerPoint))).GetPowerPoint();
+		float pp = ((PowerPoint)powerObject.GetComponent(typeof(PowerPoint))).GetPowerPoint();
 		// Use is refused at full power or with none held, so items are never wasted or driven
 		// negative.
 		if( pp < 100 && ninjale > 0 ){
@@ -124,7 +124,7 @@ public class Ninjale : MonoBehaviour {
 	// にんじゅーる半分の使用
 	public void UseNinjaleHalf(){
 		// パワーゲージがMAXで無いことが条件
-		int pp = (int)((PowerPoint)powerObject.GetComponent(typeof(PowerPoint))).GetPowerPoint();
+		float pp = ((PowerPoint)powerObject.GetComponent(typeof(PowerPoint))).GetPowerPoint();
 		// Same rule as UseNinjale: power below 100 and at least one item held.
 		if( pp < 100 && ninjaleHalf > 0 ){
 			ninjaleHalf--;

@@ -66,11 +66,9 @@ public class Player : MonoBehaviour
         canvasCharacterObject = GameObject.Find("Canvas Character");
 
         //ロード
-        Vector2 v1 = new Vector2(0, 0);
         // Sampled once in Awake, so a later resolution or orientation change keeps the old
         // diagonal.
-        Vector2 v2 = new Vector2(Screen.width, Screen.height);
-        screenDist = (v1 - v2).magnitude;
+        screenDist = new Vector2(Screen.width, Screen.height).magnitude;
 
         if(PlayerPrefs.HasKey("playerNo"))
         {

@@ -35,7 +35,7 @@ public class PowerPoint : MonoBehaviour
         }
 
         //ゲージ生成
-        guageObject = Instantiate(pwGuageObject, (Vector2)new Vector2(transform.position.x + 4, transform.position.y - 4), transform.rotation) as GameObject;
+        guageObject = Instantiate(pwGuageObject, new Vector2(transform.position.x + 4, transform.position.y - 4), transform.rotation) as GameObject;
         guageObject.GetComponent<Renderer>().enabled = false;
     }
 
@@ -58,18 +58,15 @@ public class PowerPoint : MonoBehaviour
                 guageObject.GetComponent<Renderer>().enabled = true;
 
                 //満タンになったら光らせる
-                float num1 = powerPoint;
-                float num2 = powerPointMax;
                 // Fill fraction from 0 to 1 becomes the bar's x scale; at 100 of 100 the bar is
                 // full width.
-                float num3 = num1 / num2;
-                float num4 = num3;
-                Vector3 v1 = guageObject.transform.localScale;
-                v1.x = num4;
-                guageObject.transform.localScale = v1;
+                float percent = powerPoint / powerPointMax;
+                Vector3 scale = guageObject.transform.localScale;
+                scale.x = percent;
+                guageObject.transform.localScale = scale;
 
                 // Full power drives the Animator's isFull flag, which makes the gauge glow.
-                if (num3 >= 1)
+                if (percent >= 1)
                 {
                     GetComponent<Animator>().SetBool("isFull", true);
                 }

@@ -43,10 +43,9 @@ public class Sound : MonoBehaviour
 
     public void SetSoundFlag(bool flag)
     {
-        bool soundChangeFlag = true;
         isSoundFlag = flag;
 
-        if (isSoundFlag == soundChangeFlag)
+        if (isSoundFlag)
         {
             //サウンドオン
             PlayerPrefs.SetInt("SoundFlag", 0);

@@ -22,8 +22,7 @@ public class TextScore : MonoBehaviour {
 	/// wiring.
 	/// </summary>
 	public virtual void  Update (){
-		var gHiScore = true;
-		if(((Score)scoreObject.GetComponent(typeof(Score))).GetIsHiScore() == gHiScore){
+		if(((Score)scoreObject.GetComponent(typeof(Score))).GetIsHiScore()){
 		((Text)GetComponentInChildren(typeof(Text))).text = ((Score)scoreObject.GetComponent(typeof(Score))).GetScore().ToString() + "\n<size=45><color=#FFB40F>HISCORE!</color></size>";
 		}
 		else{
@@ -36,9 +35,8 @@ public class TextScore : MonoBehaviour {
 	}
 	
 	public virtual void  PlaySound (){
-		var gHiScore = true;
 		// Random.Range with int arguments excludes the maximum, so this picks SE_SCORE or SE_HISCORE.
-		if(((GameMaster)gameMasterObject.GetComponent(typeof(GameMaster))).GetGameMode() == (int)GAMEMODE.GAMEOVER && ((Score)scoreObject.GetComponent(typeof(Score))).GetIsHiScore() == gHiScore){
+		if(((GameMaster)gameMasterObject.GetComponent(typeof(GameMaster))).GetGameMode() == (int)GAMEMODE.GAMEOVER && ((Score)scoreObject.GetComponent(typeof(Score))).GetIsHiScore()){
 		((Sound)soundObject.GetComponent(typeof(Sound))).PlaySE((int)SOUND.SE_SCORE+Random.Range(0,2));
 		}
 	}

@@ -22,15 +22,13 @@ public class Trail : MonoBehaviour
             {
                 // Reads Input.mousePosition even though touches are checked; Unity maps the first
                 // touch onto the mouse position.
-                float num1 = Camera.main.ScreenToWorldPoint(Input.mousePosition).x;
                 Vector3 v1 = transform.position;
-                v1.x = num1;
+                v1.x = Camera.main.ScreenToWorldPoint(Input.mousePosition).x;
                 transform.position = v1;
 
                 // Z from ScreenToWorldPoint is discarded; only x and y are replaced.
-                float num2 = Camera.main.ScreenToWorldPoint(Input.mousePosition).y;
                 Vector3 v2 = transform.position;
-                v2.y = num2;
+                v2.y = Camera.main.ScreenToWorldPoint(Input.mousePosition).y;
                 transform.position = v2;
             }
         }
